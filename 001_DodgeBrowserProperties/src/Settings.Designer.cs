@@ -1,0 +1,84 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Configuration;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+
+namespace DodgeBrowser.Properties
+{
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "12.0.0.0")]
+    [CompilerGenerated]
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = (Settings) (ApplicationSettingsBase.Synchronized((SettingsBase) new Settings()));
+
+        public static Settings Default
+        {
+            get
+            {
+                return Settings.defaultInstance;
+            }
+        }
+
+        [DebuggerNonUserCode]
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        public int UsingBrowser
+        {
+            get
+            {
+                return (int) this["UsingBrowser"];
+            }
+            set
+            {
+                this["UsingBrowser"] = (object) value;
+            }
+        }
+
+        [DefaultSettingValue("1")]
+        [UserScopedSetting]
+        [DebuggerNonUserCode]
+        public int UsingMethod
+        {
+            get
+            {
+                return (int) this["UsingMethod"];
+            }
+            set
+            {
+                this["UsingMethod"] = (object) value;
+            }
+        }
+
+        [DefaultSettingValue("")]
+        [UserScopedSetting]
+        [DebuggerNonUserCode]
+        public string Version
+        {
+            get
+            {
+                return (string) this["Version"];
+            }
+            set
+            {
+                this["Version"] = (object) value;
+            }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("True")]
+        [DebuggerNonUserCode]
+        public bool isFirstRun
+        {
+            get
+            {
+                return (bool) this["isFirstRun"];
+            }
+            set
+            {
+                this["isFirstRun"] = (object) value;
+            }
+        }
+    }
+}
