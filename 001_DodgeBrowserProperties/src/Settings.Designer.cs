@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 
-namespace DodgeBrowser.Properties
+namespace mWeb.Properties
 {
     [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "12.0.0.0")]
     [CompilerGenerated]
@@ -78,6 +78,66 @@ namespace DodgeBrowser.Properties
             set
             {
                 this["isFirstRun"] = (object) value;
+            }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("True")]
+        [DebuggerNonUserCode]
+        public bool MinimizeToAlram
+        {
+            get
+            {
+                return (bool) this["MinimizeToAlram"];
+            }
+            set
+            {
+                this["MinimizeToAlram"] = (object) value;
+            }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("True")]
+        [DebuggerNonUserCode]
+        public bool AutoFindPort
+        {
+            get
+            {
+                return (bool) this["AutoFindPort"];
+            }
+            set
+            {
+                this["AutoFindPort"] = (object) value;
+            }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("0")]
+        [DebuggerNonUserCode]
+        public int UsingProxyPort
+        {
+            get
+            {
+                return (int) this["UsingProxyPort"];
+            }
+            set
+            {
+                this["UsingProxyPort"] = (object) value;
+            }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("False")]
+        [DebuggerNonUserCode]
+        public bool AutoSetSystem
+        {
+            get
+            {
+                return (bool) this["AutoSetSystem"];
+            }
+            set
+            {
+                this["AutoSetSystem"] = (object) value;
             }
         }
     }
