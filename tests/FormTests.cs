@@ -70,6 +70,27 @@ namespace mWeb.Tests
             });
         }
 
+        // Nothing answers for www.naver.com here, so the page that stop_proxy asks for fails.
+        [Fact]
+        public void StopStopsTheServerWhenTheRemoteSiteIsUnreachable()
+        {
+            OnShownForm(form =>
+            {
+                FieldInfo server = typeof(mSetting).GetField("proxyServer", BindingFlags.NonPublic | BindingFlags.Instance);
+                Stopwatch watch = Stopwatch.StartNew();
+                while (server.GetValue(form) == null && watch.ElapsedMilliseconds < 5000)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.NotNull(server.GetValue(form));
+
+                form.stop_proxy();
+                Assert.Null(server.GetValue(form));
+                Assert.True(Find<Button>(form, "btnStart").Enabled);
+            });
+        }
+
         private static T Find<T>(Form form, string name) where T : Control
         {
             return (T) form.Controls.Find(name, true)[0];

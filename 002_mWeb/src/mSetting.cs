@@ -487,6 +487,7 @@ namespace mWeb
                 this.isSystemProxySet = false;
                 TrotiNet.SystemProxy.SetProxy(false, "http=127.0.0.1:" + this.localProxyPort, "<-loopback>");
                 Thread.Sleep(100); SystemProxy.RefreshSettings();
+                btnAutoSetSystem.Text = "적용";
             }
 
             //프록시 서버 중지 작업 진행
@@ -503,7 +504,12 @@ namespace mWeb
                 using (WebClient wc = new WebClient())
                 {
                     wc.Proxy = (System.Net.IWebProxy)proxy;
-                    wc.DownloadString("http://www.naver.com");
+                    //접속 실패시에도 서버 중지 진행
+                    try
+                    {
+                        wc.DownloadString("http://www.naver.com");
+                    }
+                    catch (Exception) { }
                 }
 
                 //필요조건 확인
