@@ -419,7 +419,7 @@ namespace mWeb
                 proxy.BypassProxyOnLocal = false;
                 using (WebClient wc = new WebClient())
                 {
-                    wc.Proxy = (System.Net.IWebProxy)proxy;
+                    wc.Proxy = proxy;
                     susseced = wc.DownloadString("http://www.naver.com/");
                 }
 
@@ -503,7 +503,7 @@ namespace mWeb
                 proxy.BypassProxyOnLocal = false;
                 using (WebClient wc = new WebClient())
                 {
-                    wc.Proxy = (System.Net.IWebProxy)proxy;
+                    wc.Proxy = proxy;
                     //접속 실패시에도 서버 중지 진행
                     try
                     {

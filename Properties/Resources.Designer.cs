@@ -19,7 +19,7 @@ namespace mWeb.Properties
         {
             get
             {
-                if (object.ReferenceEquals((object) Resources.resourceMan, (object) null))
+                if (object.ReferenceEquals(Resources.resourceMan, null))
                     Resources.resourceMan = new ResourceManager("mWeb.Properties.Resources", typeof (Resources).Assembly);
                 return Resources.resourceMan;
             }

@@ -11,7 +11,7 @@ namespace mWeb.Properties
     [CompilerGenerated]
     internal sealed class Settings : ApplicationSettingsBase
     {
-        private static Settings defaultInstance = (Settings) (ApplicationSettingsBase.Synchronized((SettingsBase) new Settings()));
+        private static Settings defaultInstance = (Settings) (ApplicationSettingsBase.Synchronized(new Settings()));
 
         public static Settings Default
         {
@@ -32,7 +32,7 @@ namespace mWeb.Properties
             }
             set
             {
-                this["UsingBrowser"] = (object) value;
+                this["UsingBrowser"] = value;
             }
         }
 
@@ -47,7 +47,7 @@ namespace mWeb.Properties
             }
             set
             {
-                this["UsingMethod"] = (object) value;
+                this["UsingMethod"] = value;
             }
         }
 
@@ -62,7 +62,7 @@ namespace mWeb.Properties
             }
             set
             {
-                this["Version"] = (object) value;
+                this["Version"] = value;
             }
         }
 
@@ -77,7 +77,7 @@ namespace mWeb.Properties
             }
             set
             {
-                this["isFirstRun"] = (object) value;
+                this["isFirstRun"] = value;
             }
         }
 
@@ -92,7 +92,7 @@ namespace mWeb.Properties
             }
             set
             {
-                this["MinimizeToAlram"] = (object) value;
+                this["MinimizeToAlram"] = value;
             }
         }
 
@@ -107,7 +107,7 @@ namespace mWeb.Properties
             }
             set
             {
-                this["AutoFindPort"] = (object) value;
+                this["AutoFindPort"] = value;
             }
         }
 
@@ -122,7 +122,7 @@ namespace mWeb.Properties
             }
             set
             {
-                this["UsingProxyPort"] = (object) value;
+                this["UsingProxyPort"] = value;
             }
         }
 
@@ -137,7 +137,7 @@ namespace mWeb.Properties
             }
             set
             {
-                this["AutoSetSystem"] = (object) value;
+                this["AutoSetSystem"] = value;
             }
         }
     }
