@@ -316,11 +316,8 @@ namespace mWeb
                     newProxyPort = mWeb.Properties.Settings.Default.UsingProxyPort;
 
                 //프록시 서버 구동을 시작합니다.
-                IPAddress IP = IPAddress.Loopback;
-                System.Net.IPEndPoint EndPoint = new IPEndPoint(IP, newProxyPort);
-                System.Net.Sockets.AddressFamily AddressFamily = System.Net.Sockets.AddressFamily.InterNetwork;
-                Socket socket = new Socket(AddressFamily, SocketType.Stream, ProtocolType.Tcp);
-                socket.Bind(EndPoint);
+                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                socket.Bind(new IPEndPoint(IPAddress.Loopback, newProxyPort));
                 // Binding to port 0 makes the system pick a free loopback port. The real port is
                 // read back here and the socket is closed right away, so the TcpServer started a
                 // second later can bind the same number.
@@ -414,18 +411,18 @@ namespace mWeb
             try
             {
                 //프록시 설정
-                String susseced = "";
+                String testPage;
                 WebProxy proxy = new WebProxy("127.0.0.1", localProxyPort);
                 proxy.BypassProxyOnLocal = false;
                 using (WebClient wc = new WebClient())
                 {
                     wc.Proxy = proxy;
-                    susseced = wc.DownloadString("http://www.naver.com/");
+                    testPage = wc.DownloadString("http://www.naver.com/");
                 }
 
                 // An empty body, or a body containing that marker string, counts as a failed
                 // exchange, and the application exits.
-                if (susseced.Length == 0 || (susseced.Contains("warning.or.kr")))
+                if (testPage.Length == 0 || (testPage.Contains("warning.or.kr")))
                 {
                     MessageBox.Show("mWeb에서 데이터 교환에 실패했습니다.", "오류코드 : 0006");
                     Application.Exit();
@@ -615,8 +612,7 @@ namespace mWeb
 
                 // If the firewall is off, the reset step runs first. Otherwise the sequence goes
                 // straight to the port step.
-                bool FW = mgr.LocalPolicy.CurrentProfile.FirewallEnabled;
-                if (FW == false)
+                if (mgr.LocalPolicy.CurrentProfile.FirewallEnabled == false)
                 {
                     checkingTimer = new System.Windows.Forms.Timer();
                     checkingTimer.Tick += new System.EventHandler(resetFireWall);
